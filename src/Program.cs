@@ -5,7 +5,7 @@ interface IUpdatable { void Update(); }
 struct IntHolder : IUpdatable
 {
     public int Value;
-    public IntHolder(int a) { Value = a; }
+    public IntHolder(int value) { Value = value; }
     public void Update() { Value = 5; }
 }
 
